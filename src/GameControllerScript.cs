@@ -17,7 +17,7 @@ public class GameControllerScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		arrowObj.transform.LookAt (currentEndPoint.position);
-		arrowObj.transform.Rotate (new Vector3 (15.0F+arrowObj.transform.rotation.x, 180.0F+arrowObj.transform.rotation.y,arrowObj.transform.rotation.z));
+		arrowObj.transform.Rotate (new Vector3 (15.0F, 180.0F, 0.0F));
 	}
 
 	void removeAllPoint(){
