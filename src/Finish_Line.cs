@@ -32,7 +32,6 @@ public class Finish_Line : MonoBehaviour {
 		if (other.gameObject.tag == "Finish") {
 			
 			string strP=PlayerPrefs.GetString(key);
-			string[] points = strP.Split(',');
 			
 			int BestTime = PlayerPrefs.GetInt("time" , 0);
 			// A stored zero means no best time yet, so the first finish always saves; ties
@@ -77,7 +76,6 @@ public class Finish_Line : MonoBehaviour {
 		{
 			
 			string strP=PlayerPrefs.GetString(key);
-			string[] points = strP.Split(',');
 			
 			int BestTime = PlayerPrefs.GetInt("time" , 0);
 			if (LapTimer.totTime<=BestTime || BestTime==0)
